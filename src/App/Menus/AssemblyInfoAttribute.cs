@@ -1,0 +1,10 @@
+using System;
+namespace App.Menus
+{
+    class AssemblyInfoAttribute : Attribute
+    {
+        public AssemblyInfoAttribute(string str)
+        {
+        }
+    }
+}
