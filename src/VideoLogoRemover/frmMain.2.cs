@@ -214,7 +214,7 @@ namespace VideoLogoRemover
 			TimeGroup.MouseUp += OnEndLabelMouseUp;
 
 			// Updates
-			checkWeekMenuItem.Checked = Settings.Default.CheckWeek;
+			optionToggleMenuItem.Checked = Settings.Default.CheckWeek;
 			showMsgOnSuccessMenuItem.Checked = Settings.Default.ShowMsgOnSuccess;
 
 			preventSleepMenuItem.Checked = Settings.Default.PreventSleep;
@@ -552,7 +552,7 @@ namespace VideoLogoRemover
 
 			Settings.Default.WhenFinishedIndex = foundItemIndex;
 
-			Settings.Default.CheckWeek = checkWeekMenuItem.Checked;
+			Settings.Default.CheckWeek = optionToggleMenuItem.Checked;
 			Settings.Default.ShowMsgOnSuccess = showMsgOnSuccessMenuItem.Checked;
 			Settings.Default.PreventSleep = preventSleepMenuItem.Checked;
 

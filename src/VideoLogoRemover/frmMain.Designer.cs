@@ -99,7 +99,7 @@ namespace VideoLogoRemover
             this.pic2 = new PicHandle();
             this.pic1 = new PicHandle();
             this.picMovie = new picLogo();
-            this.DownloadSoftwareMenuItem = new com._4dots_software.download_software.DownloadSoftwareToolStripMenuItem();
+            this.DownloadSoftwareMenuItem = new global::App.Menus.DownloadSoftwareToolStripMenuItem();
             ((System.ComponentModel.ISupportInitialize)(this.EndTimeUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.StartTimeUpDown)).BeginInit();
             this.StatusBar.SuspendLayout();
@@ -133,9 +133,9 @@ namespace VideoLogoRemover
             // 
             this.bwRemoveLogo.WorkerReportsProgress = true;
             this.bwRemoveLogo.WorkerSupportsCancellation = true;
-            this.bwRemoveLogo.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bwRemoveLogo_DoWork);
-            this.bwRemoveLogo.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.bwRemoveLogo_ProgressChanged);
-            this.bwRemoveLogo.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bwRemoveLogo_RunWorkerCompleted);
+            this.bwRemoveLogo.DoWork += new System.ComponentModel.DoWorkEventHandler(this.PressedBackgroundDoStart);
+            this.bwRemoveLogo.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.PressedBackgroundDoProgressChanged);
+            this.bwRemoveLogo.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.PressedBackgroundDoComplete);
             // 
             // timer1
             // 
@@ -157,6 +157,7 @@ namespace VideoLogoRemover
             // PreviewTimer
             // 
             this.PreviewTimer.Interval = 1000;
+            this.PreviewTimer.Tick += new System.EventHandler(this.PreviewTimer_Tick);
             // 
             // RemoveClipButton
             // 
@@ -786,7 +787,7 @@ namespace VideoLogoRemover
             this.EndTrackBar.Name = "tbMotion";
             this.EndTrackBar.TickStyle = System.Windows.Forms.TickStyle.None;
             this.EndTrackBar.Scroll += new System.EventHandler(this.OnEndTrackChanged);
-            this.EndTrackBar.MouseUp += new System.Windows.Forms.MouseEventHandler(this.tbMotion_MouseUp);
+            this.EndTrackBar.MouseUp += new System.Windows.Forms.MouseEventHandler(this.OnEndLabelMouseUp);
             // 
             // pic7
             // 

@@ -107,7 +107,22 @@ namespace VideoLogoRemover
         private System.Windows.Forms.ToolStripMenuItem AfterConversionMenuItem;
         private System.Windows.Forms.ToolStripMenuItem showMsgOnSuccessMenuItem;
         private System.Windows.Forms.ToolStripMenuItem preventSleepMenuItem;
-        private com._4dots_software.download_software.DownloadSoftwareToolStripMenuItem DownloadSoftwareMenuItem;
+        private DownloadSoftwareToolStripMenuItem DownloadSoftwareMenuItem;
+        private System.Windows.Forms.Label lblBegin;
+        private System.Windows.Forms.Label lblEnd;
+        private System.Windows.Forms.ToolStripMenuItem optionsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem preferencesToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem settingsMenuItem;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
+        private System.Windows.Forms.ToolStripMenuItem processToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem startConvertToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator processMenuSeparator;
+        private System.Windows.Forms.ToolStripMenuItem addFileToJobListToolStripMenuItem2;
+        private System.Windows.Forms.ToolStripMenuItem removeFileFromJobListToolStripMenuItem2;
+        private System.Windows.Forms.ToolStripMenuItem removeAllFilesFromJobListToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem processOptionMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem manualLogoCreationToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem optionToggleMenuItem;
 
         // variables set by other objects
         public VideoScaler VideoScaler = null;
@@ -175,10 +190,10 @@ namespace VideoLogoRemover
                 // items.
                 if (value == string.Empty) return;
 
-                OutputMenuItem1.Enabled = true;
-                OutputMenuItem2.Enabled = true;
-                OutputMenuItem3.Enabled = true;
-                OutputMenuItem4.Enabled = true;
+                addFileToJobListToolStripMenuItem2.Enabled = true;
+                removeFileFromJobListToolStripMenuItem2.Enabled = true;
+                removeAllFilesFromJobListToolStripMenuItem.Enabled = true;
+                processOptionMenuItem.Enabled = true;
                 
                 firstOutputFile = value;
             }
@@ -414,7 +429,7 @@ namespace VideoLogoRemover
         private void SetActionsEnabled(bool newState)
         {
             StartButton.Enabled = newState;
-            StartMenuItem.Enabled = newState;
+            startConvertToolStripMenuItem.Enabled = newState;
         }
 
 		#region Opening

@@ -52,11 +52,11 @@ namespace VideoLogoRemover
             string path = "";
 
             // Uses the folder of the loaded source; without a source there is nothing to open.
-            if (cmbOutputFolder.Text == Resources.same_as_original)
+            if (cmbOutputFolder.Text == Properties.Resources.same_as_original)
             {
                 if (frmMain.Instance.Filepath == string.Empty)
                 {
-                    AppFiles.Msgbox(Resources.source_not_defined);
+                    AppFiles.Msgbox(Properties.Resources.source_not_defined);
                     return;
                 }
 
@@ -66,7 +66,7 @@ namespace VideoLogoRemover
             {
                 if (cmbOutputFolder.Text.Trim() == string.Empty)
                 {
-                    AppFiles.Msgbox(Resources.path_empty);
+                    AppFiles.Msgbox(Properties.Resources.path_empty);
                     return;
                 }
 
@@ -84,7 +84,7 @@ namespace VideoLogoRemover
             }
             catch
             {
-                AppFiles.Msgbox(Resources.error_out_dir);
+                AppFiles.Msgbox(Properties.Resources.error_out_dir);
                 return;
             }
 
@@ -99,7 +99,7 @@ namespace VideoLogoRemover
 
         private void frmOptions_Load(object sender, EventArgs e)
         {
-            cmbOutputFolder.Items.Add(Resources.same_as_original);
+            cmbOutputFolder.Items.Add(Properties.Resources.same_as_original);
             // Item order matters: btnApply and OutputFolderIndex refer to the first two entries by
             // position.
             cmbOutputFolder.Items.Add(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\" + AppFiles.DirectorySeparator + @"\output\");
@@ -202,7 +202,7 @@ namespace VideoLogoRemover
         {
             // The same-as-original entry is not a path, so nothing is created for it. If creation
             // fails, Apply stops before any setting is written and the dialog stays open.
-            if (cmbOutputFolder.Text != Resources.same_as_original)
+            if (cmbOutputFolder.Text != Properties.Resources.same_as_original)
             {
                 // create folder
                 try
@@ -214,7 +214,7 @@ namespace VideoLogoRemover
                 }
                 catch
                 {
-                    AppFiles.Msgbox(Resources.error_out_dir);
+                    AppFiles.Msgbox(Properties.Resources.error_out_dir);
                     return;
                 }
             }

@@ -1,0 +1,10 @@
+namespace VideoLogoRemover.Properties
+{
+    public static class Resources
+    {
+        public const string same_as_original = "Same as original";
+        public const string source_not_defined = "No video is loaded, so there is no source folder.";
+        public const string path_empty = "The output folder is empty.";
+        public const string error_out_dir = "The output folder could not be created.";
+    }
+}
