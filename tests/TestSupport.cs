@@ -1,0 +1,45 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using Xunit;
+
+// The program's windows and settings are shared statics: the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Test clips made with ffmpeg, so no video is kept in the tree.
+/// </summary>
+public static class TestSupport
+{
+    /// <summary>
+    /// A clip of the given length: a moving test pattern with a sine tone.
+    /// </summary>
+    public static string Video(int seconds = 6, int width = 320, int height = 240)
+    {
+        string path = Path.Combine(Path.GetTempPath(), "vlr-test-" + seconds + "s-" + width + "x" + height + ".mp4");
+        if (!File.Exists(path))
+        {
+            Ffmpeg("-f lavfi -i testsrc=duration=" + seconds + ":size=" + width + "x" + height + ":rate=25 -f lavfi -i sine=frequency=440:duration=" + seconds
+                + " -c:v libx264 -pix_fmt yuv420p -c:a aac -shortest -y \"" + path + "\"");
+        }
+        return path;
+    }
+
+    /// <summary>
+    /// Runs ffmpeg (or ffprobe) and returns what it printed on both streams.
+    /// </summary>
+    public static string Ffmpeg(string arguments, string program = "ffmpeg")
+    {
+        ProcessStartInfo psi = new ProcessStartInfo(program, "-hide_banner " + arguments);
+        psi.UseShellExecute = false;
+        psi.RedirectStandardError = true;
+        psi.RedirectStandardOutput = true;
+        using (Process ps = Process.Start(psi))
+        {
+            string err = ps.StandardError.ReadToEndAsync().Result;
+            string output = ps.StandardOutput.ReadToEnd();
+            ps.WaitForExit();
+            return output + err;
+        }
+    }
+}
