@@ -105,7 +105,7 @@ namespace VideoLogoRemover
             bool is_copy = IsParam("-c:v", outputparams);
             outputparams = ReplaceCodecs(outputparams);                        
 
-            string afilter = "";
+            string afilter = "anull";
             if (audioVolume != string.Empty)
             {
                 // A trailing percent is turned into a factor: "150%" gives volume=1.5. A value
@@ -118,11 +118,11 @@ namespace VideoLogoRemover
                     decimal hundred = new decimal(100);
                     decimal v = audio_volume / hundred;                   
 
-                    afilter = afilter + "volume=" + v.ToString();                    
+                    afilter = afilter + ", volume=" + v.ToString();                    
                 }
                 else
                 {
-                    afilter = afilter + "volume=" + audioVolume;
+                    afilter = afilter + ", volume=" + audioVolume;
                 }
             }
 
@@ -159,18 +159,19 @@ namespace VideoLogoRemover
 
             start_time = (startTime == string.Empty) ? "00:00:00.000" : startTime;
             end_time = (endTime == string.Empty) ? totalDuration : endTime;
-            // All four times get the same '.' to ':' conversion, so the equality tests below
-            // compare like with like. "00:01:05.500" becomes "00:01:05:500".
-            start_time = start_time.Replace(".", ":");
-            end_time = end_time.Replace(".", ":");
-            begTime = begTime.Replace(".", ":");
-            currTime = currTime.Replace(".", ":");
+            // All four times become seconds, as trim reads them, so the equality tests below
+            // compare like with like. "00:01:05.500" becomes "65.500".
+            start_time = UI.TimeUpDownControl.MsecsToSecsString(UI.TimeUpDownControl.StringToMsecs(start_time));
+            end_time = UI.TimeUpDownControl.MsecsToSecsString(UI.TimeUpDownControl.StringToMsecs(end_time));
+            begTime = UI.TimeUpDownControl.MsecsToSecsString(UI.TimeUpDownControl.StringToMsecs(begTime));
+            currTime = UI.TimeUpDownControl.MsecsToSecsString(UI.TimeUpDownControl.StringToMsecs(currTime));
             
-            string effect = "[0:v]" + "crop=" + x.ToString() + ":" + y.ToString() + ":" + width.ToString() + ":" + height.ToString() + "[pp];";
+            string delogo = "delogo=x=" + x.ToString() + ":y=" + y.ToString() + ":w=" + width.ToString() + ":h=" + height.ToString();
+            string effect = "[0:v]" + delogo + "[pp];";
             
             // Picks one of four graphs depending on whether the chosen range starts at zero and
             // whether it ends at the total duration. Only the middle segment is taken from the
-            // cropped [pp] stream. The other segments come from the untouched [0:v]. Each segment
+            // delogo'd [pp] stream. The other segments come from the untouched [0:v]. Each segment
             // resets its timestamps with setpts/asetpts so that concat joins them back to back.
             if (!audioMute)
             {
@@ -183,8 +184,8 @@ namespace VideoLogoRemover
                         + "[0:a]" + "atrim=" + start_time + ":" + end_time + ", " + afilter + ", asetpts=PTS-STARTPTS" + "[m]" + "; "
                         + "[0:v]" + "trim=" + end_time + ":" + currTime + ", " + delogo_vf + "setpts=PTS-STARTPTS" + "[pos]" + "; "
                         + "[0:a]" + "atrim=" + end_time + ":" + currTime + ", " + afilter + ", asetpts=PTS-STARTPTS" + "[p]" + "; "
-                        + "[pre][mid]" + "[pos]" + "concat=n=3" + ":v=1:a=0" + "[v]" + "; "
-                        + "[b][m][p]" + "concat=n=3" + ":v=0:a=1" + "[a]" + "\"";
+                        + "[pre][mid]" + "[pos]" + "concat=n=3" + ":v=1:a=0" + "; "
+                        + "[b][m][p]" + "concat=n=3" + ":v=0:a=1" + "\"";
                 }
                 else if (begTime == start_time && currTime != end_time)
                 {
@@ -193,8 +194,8 @@ namespace VideoLogoRemover
                         + "[0:a]" + "atrim=" + start_time + ":" + end_time + ", " + afilter + ", asetpts=PTS-STARTPTS" + "[m]" + "; "
                         + "[0:v]" + "trim=" + end_time + ":" + currTime + ", " + delogo_vf + "setpts=PTS-STARTPTS" + "[pos]" + "; "
                         + "[0:a]" + "atrim=" + end_time + ":" + currTime + ", " + afilter + ", asetpts=PTS-STARTPTS" + "[p]" + "; "
-                        + "[mid][pos]" + "concat=n=2" + ":v=1:a=0" + "[v]" + "; "
-                        + "[m][p]" + "concat=n=2" + ":v=0:a=1" + "[a]" + "\"";
+                        + "[mid][pos]" + "concat=n=2" + ":v=1:a=0" + "; "
+                        + "[m][p]" + "concat=n=2" + ":v=0:a=1" + "\"";
                 }
                 else if (begTime != start_time && currTime == end_time)
                 {
@@ -203,14 +204,14 @@ namespace VideoLogoRemover
                         + effect
                         + " [pp]" + "trim=" + start_time + ":" + end_time + ", " + delogo_vf + "setpts=PTS-STARTPTS" + "[mid]" + "; "
                         + "[0:a]" + "atrim=" + start_time + ":" + end_time + ", " + afilter + ", asetpts=PTS-STARTPTS" + "[m]" + "; "
-                        + "[pre][mid]" + "concat=n=2" + ":v=1:a=0" + "[v]" + "; "
-                        + "[b][m]" + "concat=n=2" + ":v=0:a=1" + "[a]" + "\"";
+                        + "[pre][mid]" + "concat=n=2" + ":v=1:a=0" + "; "
+                        + "[b][m]" + "concat=n=2" + ":v=0:a=1" + "\"";
                 }
                 else if (begTime == start_time && currTime == end_time)
                 {
-                    // The whole file is the range, so no trimming is done. Here the crop graph is
-                    // followed directly by the other filters.
-                    args += effect + delogo_vf + afilter + "\"";
+                    // The whole file is the range, so no trimming is done: the video gets the
+                    // filters in one chain, the audio its own.
+                    args += "[0:v]" + delogo_vf + delogo + "; [0:a]" + afilter + "\"";
                 }
             }
             else
@@ -221,26 +222,25 @@ namespace VideoLogoRemover
                         + effect
                         + " [pp]" + "trim=" + start_time + ":" + end_time + ", " + delogo_vf + "setpts=PTS-STARTPTS" + "[mid]" + "; "
                         + "[0:v]" + "trim=" + end_time + ":" + currTime + ", " + delogo_vf + "setpts=PTS-STARTPTS" + "[pos]" + "; "
-                        + "[pre][mid]" + "[pos]" + "concat=n=3" + ":v=1:a=0" + "[v]" + "\"";
+                        + "[pre][mid]" + "[pos]" + "concat=n=3" + ":v=1:a=0" + "\"";
                 }
                 else if (begTime == start_time && currTime != end_time)
                 {
                     args += " " + effect
                        + " [pp]" + "trim=" + start_time + ":" + end_time + ", " + delogo_vf + "setpts=PTS-STARTPTS" + "[mid]" + "; "
                        + "[0:v]" + "trim=" + end_time + ":" + currTime + ", " + delogo_vf + "setpts=PTS-STARTPTS" + "[pos]" + "; "
-                       + "[mid][pos]" + "concat=n=2" + ":v=1:a=0" + "[v]" + "\"";
+                       + "[mid][pos]" + "concat=n=2" + ":v=1:a=0" + "\"";
                 }
                 else if (begTime != start_time && currTime == end_time)
                 {
                     args += "[0:v]" + "trim=" + begTime + ":" + start_time + ", " + delogo_vf + "setpts=PTS-STARTPTS" + "[pre]" + "; "
                         + effect
                         + " [pp]" + "trim=" + start_time + ":" + end_time + ", " + delogo_vf + "setpts=PTS-STARTPTS" + "[mid]" + "; "
-                        + "[pre][mid]" + "concat=n=2" + ":v=1:a=0" + "[v]" + "\"";
+                        + "[pre][mid]" + "concat=n=2" + ":v=1:a=0" + "\"";
                 }
                 else if (begTime == start_time && currTime == end_time)
                 {
-                    // The muted whole-file case ends with the [pp] stream copied to the [a] label.
-                    args += effect + delogo_vf + afilter + "[pp]" + "copy" + "[a]" + "\"";
+                    args += "[0:v]" + delogo_vf + delogo + "\"";
                 }
             }
 
@@ -252,10 +252,10 @@ namespace VideoLogoRemover
                 // overwrites the final output.
                 ret.NormalizeFile = Path.Combine(Path.GetDirectoryName(ret.JoinFile), Guid.NewGuid().ToString() + outputext);
 
-                // This is an analysis pass that reads the temporary file and writes nothing. Its
-                // log is later fed to GetNormalizeArgs.
-                ret.NormalizeArgs1 = " -i \"" + ret.NormalizeFile + "\" -acodec copy -vcodec copy -f null - ";
-                ret.NormalizeArgs2 = " -i \"" + ret.NormalizeFile + "\" " + outputparams + tbr_exp + " -y ";
+                // This is an analysis pass that reads the temporary file, measures its loudness
+                // and writes nothing. Its log is later fed to GetNormalizeArgs.
+                ret.NormalizeArgs1 = " -i \"" + ret.NormalizeFile + "\" -af ebur128=framelog=verbose -vcodec copy -f null - ";
+                ret.NormalizeArgs2 = " -i \"" + ret.NormalizeFile + "\" " + outputparams + tbr_exp + " -af volume=[I]dB/23dB -y ";
 
                 // Normalization adds two more passes of the full duration, so the progress total
                 // triples.
@@ -508,10 +508,9 @@ namespace VideoLogoRemover
         }
 
         /// <summary>
-        /// Removes the value that follows param_name and returns the bare option name followed by
-        /// the rest of the text. A value is either quoted in double or single quotes or runs to the
-        /// next space. For " -f mp4 -c:v libx264 -b:v 1M" with "-c:v" the result is " -c:v  -f mp4
-        /// -b:v 1M". Text without the option comes back unchanged.
+        /// Removes param_name and the value that follows it. A value is either quoted in double or
+        /// single quotes or runs to the next space. For " -f mp4 -c:v libx264 -b:v 1M" with "-c:v"
+        /// the result is " -f mp4 -b:v 1M". Text without the option comes back unchanged.
         /// </summary>
         private string ReplaceCodec(string param_name, string param_value)
         {
@@ -525,14 +524,14 @@ namespace VideoLogoRemover
                 if (param_value.Substring(idx2, 1) == "\"")
                 {
                     int idx3 = param_value.IndexOf("\"", idx2 + 1);
-                    return " " + param_name + " " + param_value.Substring(0, idx1) + param_value.Substring(idx3 + 1);
+                    return param_value.Substring(0, idx1) + param_value.Substring(idx3 + 1);
                 }
                 else
                 {
                     if (param_value.Substring(idx2, 1) == "'")
                     {
                         int idx3 = param_value.IndexOf("'", idx2 + 1);
-                        return " " + param_name + " " + param_value.Substring(0, idx1) + param_value.Substring(idx3 + 1);
+                        return param_value.Substring(0, idx1) + param_value.Substring(idx3 + 1);
                     }
                     else
                     {
@@ -540,11 +539,11 @@ namespace VideoLogoRemover
                         if (idx3 < 0)
                         {
                             idx3 = param_value.Length - 1;
-                            return " " + param_name + " " + param_value.Substring(0, idx1);
+                            return param_value.Substring(0, idx1);
                         }
                         else
                         {
-                            return " " + param_name + " " + param_value.Substring(0, idx1) + param_value.Substring(idx3);
+                            return param_value.Substring(0, idx1) + param_value.Substring(idx3);
                         }
                     }
                 }
@@ -556,9 +555,9 @@ namespace VideoLogoRemover
         }
 
         /// <summary>
-        /// Keeps the value after the last "I:" on any line of the converter output, up to the next
-        /// space. A leading '-' is dropped, so "-23.0" becomes "23.0". That value replaces the "-"
-        /// null target in initial_args.
+        /// Keeps the value after the last "I:" on any line of the converter output, up to its
+        /// " LUFS". A leading '-' is dropped, so "-23.0" becomes "23.0". That value replaces the
+        /// [I] mark in initial_args, whose volume filter then brings the loudness to -23 LUFS.
         /// </summary>
         public static string GetNormalizeArgs(string initial_args, string ffmpeg_output)
         {
@@ -572,8 +571,8 @@ namespace VideoLogoRemover
                     if (line.Contains("I:"))
                     {
                         int beg_index = line.IndexOf("I:") + "I:".Length;
-                        int end_index = line.IndexOf(" ", beg_index);
-                        i_args = line.Substring(beg_index, end_index - beg_index);
+                        int end_index = line.IndexOf(" LUFS", beg_index);
+                        i_args = line.Substring(beg_index, end_index - beg_index).Trim();
                     }
                 }
 
@@ -585,7 +584,7 @@ namespace VideoLogoRemover
                     {
                         i_args = i_args.Substring(1);
                     }
-                    return initial_args.Replace(" -f null - ", " -f null " + i_args);
+                    return initial_args.Replace("[I]", i_args);
                 }
                 else
                 {

@@ -278,12 +278,12 @@ namespace VideoLogoRemover
                 return;
             }
 
-            XmlNodeList list = doc.SelectNodes("//supportedOutputProfiles//outputProfile");
+            XmlNodeList list = doc.SelectNodes("//supportedOutputProfiles//outputProfile/outputProfile");
             List<string> categories = new List<string>();
 
             for (int j = 0; j < list.Count; j++)
             {
-                // The text of each matched outputProfile node is taken as a category name; IndexOf
+                // The text of each profile's nested outputProfile node is a category name; IndexOf
                 // keeps each name once.
                 string categoryname = list[j].InnerText;
 
@@ -490,7 +490,7 @@ namespace VideoLogoRemover
             }
             else
             {
-                XmlNodeList list = doc.SelectNodes("//supportedOutputProfiles//outputProfile");
+                XmlNodeList list = doc.SelectNodes("//supportedOutputProfiles//outputProfile/outputProfile");
 
                 for (int j = 0; j < list.Count; j++)
                 {
