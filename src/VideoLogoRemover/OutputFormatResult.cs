@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Xml;
 
 namespace VideoLogoRemover
 {
@@ -39,12 +40,25 @@ namespace VideoLogoRemover
     }
 
     /// <summary>
-    /// Orders the profile list by label.
+    /// Orders the profile list: the recently used profiles first, in the order the profiles
+    /// file keeps them (last used first), then the others by label.
     /// </summary>
     public class SelectedCategoryComparer : IComparer<SelectedCategoryProfile>
     {
+        List<string> recent = new List<string>();
+
+        public SelectedCategoryComparer()
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.Load(AppFiles.SupportedFormatsFilePath);
+            foreach (XmlNode node in doc.SelectNodes("//categories/*")) recent.Add(node.InnerText);
+        }
+
         public int Compare(SelectedCategoryProfile x, SelectedCategoryProfile y)
         {
+            int ix = recent.IndexOf(x.Name) < 0 ? int.MaxValue : recent.IndexOf(x.Name);
+            int iy = recent.IndexOf(y.Name) < 0 ? int.MaxValue : recent.IndexOf(y.Name);
+            if (ix != iy) return ix.CompareTo(iy);
             return string.Compare(x.Label, y.Label, System.StringComparison.CurrentCultureIgnoreCase);
         }
     }

@@ -352,7 +352,7 @@ namespace VideoLogoRemover
                         if (Properties.Settings.Default.CopyEXIF == true)
                         {
                             Process ps = new Process();
-                            ps.StartInfo.FileName = "\"" + Path.Combine(Application.StartupPath, Properties.Settings.Default.ExifDLL) + "\"";
+                            ps.StartInfo.FileName = Path.Combine(Application.StartupPath, Properties.Settings.Default.ExifDLL);
                             // Copies all tags from the first input video onto the output in place.
                             ps.StartInfo.Arguments = "-TagsFromFile \"" + ja.InputVideoFiles[0] + "\" -all:all -overwrite_original \"" + FirstJoinFile + "\"";
                             ps.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;

@@ -702,6 +702,9 @@ namespace VideoLogoRemover
 
                 XmlNode profile = doc.SelectSingleNode("//supportedOutputProfiles//outputProfile[@name='" + profiles[lvwProfiles.SelectedIndices[0]].Name + "']");
                 XmlNode removed = profile.ParentNode.RemoveChild(profile);
+                // The recent list looks each of its names up, so the name leaves it too.
+                XmlNode recent = doc.SelectSingleNode("//categories/*[.='" + profiles[lvwProfiles.SelectedIndices[0]].Name + "']");
+                if (recent != null) recent.ParentNode.RemoveChild(recent);
                 doc.Save(AppFiles.SupportedFormatsFilePath);
 
                 // Called directly with null arguments; the handler reads only the list views, so

@@ -124,6 +124,10 @@ namespace VideoLogoRemover
                 profile.Attributes.Append(doc.CreateAttribute("name"));
             }
             profile.Attributes["name"].Value = name;
+            foreach (XmlNode entry in doc.SelectNodes("//categories/*"))
+            {
+                if (entry.InnerText == editedName) entry.InnerText = name;
+            }
             Child(profile, "label").InnerText = txtLabel.Text.Trim() == string.Empty ? name : txtLabel.Text.Trim();
             Child(profile, "fileExtension").InnerText = txtExtension.Text.Trim();
             Child(profile, "arguments").InnerText = txtArguments.Text;
