@@ -278,12 +278,17 @@ namespace VideoLogoRemover
                 return;
             }
 
-            XmlNodeList list = doc.SelectNodes("//supportedOutputProfiles//outputProfile/outputProfile");
+            XmlNodeList list = doc.SelectNodes("//supportedOutputProfiles//outputProfile");
             List<string> categories = new List<string>();
 
             for (int j = 0; j < list.Count; j++)
             {
-                // The text of each profile's nested outputProfile node is a category name; IndexOf
+                // Only a nested outputProfile node holds a category; the profile element itself
+                // is passed over.
+                if (list[j].ParentNode.Name != "outputProfile")
+                    continue;
+
+                // The text of each matched outputProfile node is taken as a category name; IndexOf
                 // keeps each name once.
                 string categoryname = list[j].InnerText;
 
@@ -490,12 +495,14 @@ namespace VideoLogoRemover
             }
             else
             {
-                XmlNodeList list = doc.SelectNodes("//supportedOutputProfiles//outputProfile/outputProfile");
+                XmlNodeList list = doc.SelectNodes("//supportedOutputProfiles//outputProfile");
 
                 for (int j = 0; j < list.Count; j++)
                 {
                     // The category is the text of a nested outputProfile node; its parent element
                     // carries the profile's name attribute and label.
+                    if (list[j].ParentNode.Name != "outputProfile")
+                        continue;
                     string profilename = list[j].InnerText;
 
                     if (profilename == name)
