@@ -8,6 +8,12 @@ namespace VideoLogoRemover
     /// </summary>
     public class NiceLine : Control
     {
+        // The About window gives its lines a transparent background.
+        public NiceLine()
+        {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);

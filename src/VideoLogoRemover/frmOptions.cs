@@ -102,7 +102,7 @@ namespace VideoLogoRemover
             cmbOutputFolder.Items.Add(Properties.Resources.same_as_original);
             // Item order matters: btnApply and OutputFolderIndex refer to the first two entries by
             // position.
-            cmbOutputFolder.Items.Add(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\" + AppFiles.DirectorySeparator + @"\output\");
+            cmbOutputFolder.Items.Add(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + AppFiles.DirectorySeparator + "output" + AppFiles.DirectorySeparator);
 
             cmbOutputFolder.SelectedIndex = 0;
             // Only 0 and 1 are honoured here. Any other value leaves item 0 selected unless a
