@@ -9,6 +9,18 @@ namespace VideoLogoRemover.Properties
     {
         public static Settings Default = (Settings)Synchronized(new Settings());
 
+        /// <summary>
+        /// Mono saves a setting that still holds its default as empty, so each one is set first.
+        /// </summary>
+        public override void Save()
+        {
+            foreach (SettingsProperty property in Properties)
+            {
+                this[property.Name] = this[property.Name];
+            }
+            base.Save();
+        }
+
         [UserScopedSetting, DefaultSettingValue("True")]
         public bool CheckWeek { get { return (bool)this["CheckWeek"]; } set { this["CheckWeek"] = value; } }
 
