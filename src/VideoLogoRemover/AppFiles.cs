@@ -27,8 +27,9 @@ namespace VideoLogoRemover
         }
 
         /// <summary>
-        /// The data files ship beside the program; the first use copies them to the user's
-        /// application data folder, where the program may write them.
+        /// The data files ship beside the program (its own folder, also when a test host runs
+        /// it); the first use copies them to the user's application data folder, where the
+        /// program may write them.
         /// </summary>
         static string DataFile(string name)
         {
@@ -37,7 +38,7 @@ namespace VideoLogoRemover
             if (!File.Exists(path))
             {
                 Directory.CreateDirectory(dir);
-                File.Copy(Path.Combine(Application.StartupPath, "Data", name), path);
+                File.Copy(Path.Combine(Path.GetDirectoryName(typeof(AppFiles).Assembly.Location), "Data", name), path);
             }
             return path;
         }

@@ -12,7 +12,7 @@ namespace App.Menus
     {
         static Dictionary<string, string> texts = Load(VideoLogoRemover.Properties.Settings.Default.Language);
 
-        public static Dictionary<string, string> Load(string code)
+        static Dictionary<string, string> Load(string code)
         {
             Dictionary<string, string> table = new Dictionary<string, string>();
             Stream stream = typeof(Localizer).Assembly.GetManifestResourceStream("VideoLogoRemover.Lang." + code + ".txt");
