@@ -23,7 +23,7 @@ namespace App.Menus
                 while ((line = reader.ReadLine()) != null)
                 {
                     int idx = line.IndexOf('=');
-                    if (idx > 0) table[line.Substring(0, idx)] = line.Substring(idx + 1).Replace("\\n", "\n");
+                    if (idx > 0) table[line.Substring(0, idx)] = line.Substring(idx + 1);
                 }
             }
             return table;
