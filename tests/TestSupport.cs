@@ -1,6 +1,9 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using VideoLogoRemover;
 using Xunit;
 
 // The program's windows and settings are shared statics: the tests run one at a time.
@@ -41,5 +44,34 @@ public static class TestSupport
             ps.WaitForExit();
             return output + err;
         }
+    }
+
+    /// <summary>
+    /// The main window, shown as the program shows it behind the licence check, with a video
+    /// given on the command line.
+    /// </summary>
+    public static frmMain OpenMainWindow(string video)
+    {
+        VideoLogoRemover.Properties.Settings.Default.CheckWeek = false;
+        VideoLogoRemover.Properties.Settings.Default.PreventSleep = false;
+        AppFiles.StartupFiles = video == null ? new string[0] : new string[] { video };
+        frmMain.WasInFormClosing = false;
+        frmMain main = new frmMain();
+        main.Show();
+        Application.DoEvents();
+        return main;
+    }
+
+    /// <summary>
+    /// Calls a member the forms keep private, as their events do.
+    /// </summary>
+    public static object Call(object target, string method, params object[] args)
+    {
+        return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
+    }
+
+    public static T Field<T>(object target, string name)
+    {
+        return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
     }
 }

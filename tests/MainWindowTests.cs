@@ -1,0 +1,74 @@
+using System.Windows.Forms;
+using VideoLogoRemover;
+using Xunit;
+
+public class MainWindowTests
+{
+    [Fact]
+    public void OpeningAVideoReadsItsSizeDurationAndFirstClip()
+    {
+        frmMain main = TestSupport.OpenMainWindow(TestSupport.Video(6, 640, 360));
+        try
+        {
+            Assert.Equal(640, main.VideoScaler.Width);
+            Assert.Equal(360, main.VideoScaler.Height);
+            Assert.InRange(main.DurationMsecs, 5900, 6100);
+            Assert.Equal(FFMpegVideoInfo.TimeMsecsToString(main.DurationMsecs), main.mskEnd.Text);
+            Assert.Single(main.VWRClips);
+            Assert.Equal(0, main.VWRClips[0].StartTime);
+            Assert.Equal(main.DurationMsecs, main.VWRClips[0].EndTime);
+            Assert.NotNull(main.picMovie.Thumbnail);
+        }
+        finally
+        {
+            main.Close();
+        }
+    }
+
+    [Fact]
+    public void PreviewAndVideoPositionsRoundTrip()
+    {
+        frmMain main = TestSupport.OpenMainWindow(TestSupport.Video(6, 640, 360));
+        try
+        {
+            VideoScaler scaler = main.VideoScaler;
+            Assert.Equal(main.picMovie.Width, scaler.PicMaxWidth);
+            Assert.InRange(scaler.ScalePosPicToVideo(scaler.PicMaxWidth), 639, 641);
+            Assert.InRange(scaler.ScalePosPicToVideo(scaler.ScalePosVideoToPic(400)), 399, 401);
+
+            main.nudX.Value = 100;
+            main.nudWidth.Value = 120;
+            Assert.Equal(scaler.ScalePosVideoToPic(100), main.pic1.Left);
+            Assert.Equal(scaler.ScalePosVideoToPic(100) + scaler.ScalePosVideoToPic(120), main.pic2.Left);
+        }
+        finally
+        {
+            main.Close();
+        }
+    }
+
+    [Fact]
+    public void SwitchingClipsKeepsEachClipsValues()
+    {
+        frmMain main = TestSupport.OpenMainWindow(TestSupport.Video(6, 640, 360));
+        try
+        {
+            ComboBox clips = TestSupport.Field<ComboBox>(main, "ClipComboBox");
+            main.nudX.Value = 10;
+            TestSupport.Call(main, "AddClip_Click", null, null);
+            main.nudX.Value = 200;
+            main.nudY.Value = 30;
+
+            clips.SelectedIndex = 0;
+            Assert.Equal(10, main.nudX.Value);
+            clips.SelectedIndex = 1;
+            Assert.Equal(200, main.nudX.Value);
+            Assert.Equal(30, main.nudY.Value);
+            Assert.Equal(2, main.VWRClips.Count);
+        }
+        finally
+        {
+            main.Close();
+        }
+    }
+}
