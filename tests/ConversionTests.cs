@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml;
@@ -14,18 +13,6 @@ using Xunit;
 
 public class ConversionTests
 {
-    static ConversionTests()
-    {
-        // The test host is not the program's folder: the shipped data files are put where the
-        // program copies them on first use.
-        string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), typeof(AppFiles).Assembly.GetName().Name);
-        Directory.CreateDirectory(dir);
-        foreach (string f in Directory.GetFiles(Path.Combine(Path.GetDirectoryName(new Uri(typeof(ConversionTests).Assembly.CodeBase).LocalPath), "Data")))
-        {
-            File.Copy(f, Path.Combine(dir, Path.GetFileName(f)), true);
-        }
-    }
-
     static string Dir()
     {
         string dir = Path.Combine(Path.GetTempPath(), "vlr-conversion-" + Guid.NewGuid().ToString("N"));
@@ -102,7 +89,7 @@ public class ConversionTests
         using (frmOutputFormat frm = new frmOutputFormat())
         {
             frm.Show();
-            ListView list = (ListView)typeof(frmOutputFormat).GetField("lvwProfileCategories", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            ListView list = TestSupport.Field<ListView>(frm, "lvwProfileCategories");
             List<string> rows = list.Items.Cast<ListViewItem>().Select(i => i.Text).ToList();
             Assert.Equal(Localizer.GetString("frmOutputFormat.RecentProfiles"), rows[0]);
             Assert.Equal(categories.OrderBy(s => s), rows.Skip(1).OrderBy(s => s));
