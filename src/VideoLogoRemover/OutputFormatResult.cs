@@ -51,7 +51,10 @@ namespace VideoLogoRemover
         {
             XmlDocument doc = new XmlDocument();
             doc.Load(AppFiles.SupportedFormatsFilePath);
-            foreach (XmlNode node in doc.SelectNodes("//categories/*")) recent.Add(node.InnerText);
+            foreach (XmlNode node in doc.SelectNodes("//categories/*"))
+            {
+                recent.Add(node.InnerText);
+            }
         }
 
         public int Compare(SelectedCategoryProfile x, SelectedCategoryProfile y)
