@@ -10,14 +10,36 @@ public class MainWindowTests
         frmMain main = TestSupport.OpenMainWindow(TestSupport.Video(6, 640, 360));
         try
         {
-            Assert.Equal(640, main.VideoScaler.Width);
-            Assert.Equal(360, main.VideoScaler.Height);
+            // The logo's area keeps a pixel of the 640x360 frame around it.
+            Assert.Equal(639, main.VideoScaler.Width);
+            Assert.Equal(359, main.VideoScaler.Height);
             Assert.InRange(main.DurationMsecs, 5900, 6100);
             Assert.Equal(FFMpegVideoInfo.TimeMsecsToString(main.DurationMsecs), main.mskEnd.Text);
             Assert.Single(main.VWRClips);
             Assert.Equal(0, main.VWRClips[0].StartTime);
             Assert.Equal(main.DurationMsecs, main.VWRClips[0].EndTime);
             Assert.NotNull(main.picMovie.Thumbnail);
+        }
+        finally
+        {
+            main.Close();
+        }
+    }
+
+    [Fact]
+    public void TheAreaSetOnOpeningConvertsAsItIs()
+    {
+        frmMain main = TestSupport.OpenMainWindow(TestSupport.Video());
+        try
+        {
+            VWRClip clip = main.VWRClips[0];
+            main.ExplicitOutputFilepath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "vlr-opened-area.mp4");
+            JoinArgs ja = new JoinArgsHelper().GetJoinArgs(main.Filepath, ".mp4", " -f mp4", "", "", "", "", "", "", false, false,
+                "", "", "", "", false, false, false, FFMpegVideoInfo.TimeMsecsToString(clip.StartTime), FFMpegVideoInfo.TimeMsecsToString(clip.EndTime),
+                (int)main.nudX.Value, (int)main.nudY.Value, (int)main.nudWidth.Value, (int)main.nudHeight.Value, main.DurationStr, main.DurationMsecs);
+            string log = TestSupport.Ffmpeg(ja.Args + " \"" + ja.JoinFile + "\"");
+            Assert.DoesNotContain("outside of the frame", log);
+            Assert.True(System.IO.File.Exists(ja.JoinFile), log);
         }
         finally
         {
@@ -34,6 +56,7 @@ public class MainWindowTests
             VideoScaler scaler = main.VideoScaler;
             Assert.Equal(main.picMovie.Width, scaler.PicMaxWidth);
             Assert.InRange(scaler.ScalePosPicToVideo(scaler.PicMaxWidth), 639, 641);
+            Assert.Equal(main.picMovie.Width * 360 / 640, scaler.PicMaxHeight);
             Assert.InRange(scaler.ScalePosPicToVideo(scaler.ScalePosVideoToPic(400)), 399, 401);
 
             main.nudX.Value = 100;

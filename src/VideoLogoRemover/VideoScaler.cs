@@ -12,13 +12,19 @@ namespace VideoLogoRemover
         public int Height = 0;
         public int PicMaxWidth = 0;
         public int PicMaxHeight = 0;
+        int frameWidth = 0;
+        int frameHeight = 0;
         double scale = 1;
 
         public VideoScaler(string filepath)
         {
             FFMpegVideoInfo info = new FFMpegVideoInfo(filepath);
-            Width = info.Width;
-            Height = info.Height;
+            frameWidth = info.Width;
+            frameHeight = info.Height;
+            // The logo's area ends a pixel inside the frame, as it starts at 1: ffmpeg's delogo
+            // takes the pixels around the area.
+            Width = info.Width - 1;
+            Height = info.Height - 1;
             frmMain.Instance.DurationStr = info.DurationStr;
             frmMain.Instance.DurationMsecs = info.DurationMsecs;
             UpdateScale();
@@ -29,11 +35,11 @@ namespace VideoLogoRemover
         /// </summary>
         public void UpdateScale()
         {
-            if (Width <= 0 || Height <= 0) return;
+            if (frameWidth <= 0 || frameHeight <= 0) return;
             picLogo preview = frmMain.Instance.picMovie;
-            scale = Math.Min((double)preview.Width / Width, (double)preview.Height / Height);
-            PicMaxWidth = (int)(Width * scale);
-            PicMaxHeight = (int)(Height * scale);
+            scale = Math.Min((double)preview.Width / frameWidth, (double)preview.Height / frameHeight);
+            PicMaxWidth = (int)(frameWidth * scale);
+            PicMaxHeight = (int)(frameHeight * scale);
         }
 
         public int ScalePosPicToVideo(int pos)
