@@ -19,12 +19,7 @@ namespace VideoLogoRemover
 
         public frmAdeia()
         {
-            Text = "Licence key";
-            ClientSize = new Size(400, 90);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MaximizeBox = false;
-            MinimizeBox = false;
+            InitializeDialog("Licence key", 400, 90);
             txtKey.SetBounds(12, 12, 376, 24);
             btnActivate.SetBounds(196, 50, 100, 30);
             btnActivate.Text = "Activate";

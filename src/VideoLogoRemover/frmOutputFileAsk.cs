@@ -24,12 +24,7 @@ namespace VideoLogoRemover
 
         public frmOutputFileAsk(string inputFile, string outputFolder, string outputFile)
         {
-            Text = AppFiles.AppTitle;
-            ClientSize = new Size(440, 200);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MaximizeBox = false;
-            MinimizeBox = false;
+            InitializeDialog(AppFiles.AppTitle, 440, 200);
             Label lbl = new Label();
             lbl.SetBounds(12, 10, 416, 40);
             lbl.Text = "The output file exists:\n" + outputFile;

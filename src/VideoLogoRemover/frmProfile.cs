@@ -22,12 +22,7 @@ namespace VideoLogoRemover
 
         public frmProfile(bool isNew)
         {
-            Text = "Profile";
-            ClientSize = new Size(460, 210);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MaximizeBox = false;
-            MinimizeBox = false;
+            InitializeDialog("Profile", 460, 210);
             string[] captions = { "Name", "Category", "Label", "Extension", "Arguments" };
             Control[] fields = { txtProfileName, cmbCategory, txtLabel, txtExtension, txtArguments };
             for (int i = 0; i < fields.Length; i++)

@@ -23,12 +23,7 @@ namespace VideoLogoRemover
         public frmProgress()
         {
             Instance = this;
-            Text = AppFiles.AppTitle;
-            ClientSize = new Size(420, 120);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MaximizeBox = false;
-            MinimizeBox = false;
+            InitializeDialog(AppFiles.AppTitle, 420, 120);
             lblOutputFile.SetBounds(12, 10, 396, 20);
             progressBar1.SetBounds(12, 36, 396, 22);
             lblTime.SetBounds(12, 70, 150, 20);

@@ -40,12 +40,7 @@ namespace VideoLogoRemover
             DaysLeft = GetDaysLeft(maxExpDays, DateTime.Now);
             if (messageType == DisplayMessageType1.License_Expired) DaysLeft = 0;
 
-            Text = AppFiles.AppTitle;
-            ClientSize = new Size(420, 150);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterScreen;
-            MaximizeBox = false;
-            MinimizeBox = false;
+            InitializeDialog(AppFiles.AppTitle, 420, 150);
 
             lblMessage.SetBounds(12, 12, 396, 60);
             lblMessage.Text = DaysLeft > 0
