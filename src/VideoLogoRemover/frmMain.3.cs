@@ -537,13 +537,21 @@ namespace VideoLogoRemover
             }               
             else if (selectedIndex == 7)
             {
-                string arguments = string.Format(Resources.frmMain.OpenContainedDirectoryArguments, FirstOutputFile);
-                ProcessStartInfo PSI = new ProcessStartInfo();                
-                PSI.FileName = Resources.frmMain.Explorer;
-                PSI.UseShellExecute = true;
-                PSI.Arguments = arguments;
-                Process.Start(PSI);
+                OpenOutputFolder();
             }
+        }
+
+        /// <summary>
+        /// Shows the output file's folder in the file manager.
+        /// </summary>
+        private void OpenOutputFolder()
+        {
+            string arguments = string.Format(Resources.frmMain.OpenContainedDirectoryArguments, FirstOutputFile);
+            ProcessStartInfo PSI = new ProcessStartInfo();                
+            PSI.FileName = Resources.frmMain.Explorer;
+            PSI.UseShellExecute = true;
+            PSI.Arguments = arguments;
+            Process.Start(PSI);
         }
 
         private void OnNoOpEvent(object sender, EventArgs e)

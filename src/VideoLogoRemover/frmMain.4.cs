@@ -269,11 +269,7 @@ namespace VideoLogoRemover
         // Opens the output's folder.
         private void removeAllFilesFromJobListToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.ProcessStartInfo psi = new System.Diagnostics.ProcessStartInfo();
-            psi.FileName = Resources.frmMain.Explorer;
-            psi.UseShellExecute = true;
-            psi.Arguments = string.Format(Resources.frmMain.OpenContainedDirectoryArguments, FirstOutputFile);
-            System.Diagnostics.Process.Start(psi);
+            OpenOutputFolder();
         }
 
         // Copies the output's path to the clipboard.
