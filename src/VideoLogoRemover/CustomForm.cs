@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -20,6 +21,24 @@ namespace VideoLogoRemover
             StartPosition = FormStartPosition.CenterParent;
             MaximizeBox = false;
             MinimizeBox = false;
+        }
+
+        /// <summary>
+        /// Adds the OK button, which runs ok, and the Cancel button at the dialog's bottom right.
+        /// </summary>
+        protected void AddOkCancel(EventHandler ok)
+        {
+            Button btnOK = new Button();
+            btnOK.SetBounds(ClientSize.Width - 182, ClientSize.Height - 38, 80, 28);
+            btnOK.Text = "OK";
+            btnOK.Click += ok;
+            Button btnCancel = new Button();
+            btnCancel.SetBounds(ClientSize.Width - 92, ClientSize.Height - 38, 80, 28);
+            btnCancel.Text = "Cancel";
+            btnCancel.DialogResult = DialogResult.Cancel;
+            Controls.Add(btnOK);
+            Controls.Add(btnCancel);
+            CancelButton = btnCancel;
         }
     }
 }

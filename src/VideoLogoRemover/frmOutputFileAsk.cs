@@ -37,16 +37,8 @@ namespace VideoLogoRemover
             rdRename.Text = "Write a new, numbered file";
             chkRepeat.SetBounds(12, 130, 416, 22);
             chkRepeat.Text = "Do the same for the files that follow";
-            Button btnOK = new Button();
-            btnOK.SetBounds(258, 162, 80, 28);
-            btnOK.Text = "OK";
-            btnOK.Click += btnOK_Click;
-            Button btnCancel = new Button();
-            btnCancel.SetBounds(348, 162, 80, 28);
-            btnCancel.Text = "Cancel";
-            btnCancel.DialogResult = DialogResult.Cancel;
-            Controls.AddRange(new Control[] { lbl, rdOverwrite, rdSkip, rdRename, chkRepeat, btnOK, btnCancel });
-            CancelButton = btnCancel;
+            Controls.AddRange(new Control[] { lbl, rdOverwrite, rdSkip, rdRename, chkRepeat });
+            AddOkCancel(btnOK_Click);
         }
 
         void btnOK_Click(object sender, System.EventArgs e)

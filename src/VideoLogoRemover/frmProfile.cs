@@ -34,17 +34,7 @@ namespace VideoLogoRemover
                 Controls.Add(lbl);
                 Controls.Add(fields[i]);
             }
-            Button btnOK = new Button();
-            btnOK.SetBounds(278, 170, 80, 28);
-            btnOK.Text = "OK";
-            btnOK.Click += btnOK_Click;
-            Button btnCancel = new Button();
-            btnCancel.SetBounds(368, 170, 80, 28);
-            btnCancel.Text = "Cancel";
-            btnCancel.DialogResult = DialogResult.Cancel;
-            Controls.Add(btnOK);
-            Controls.Add(btnCancel);
-            CancelButton = btnCancel;
+            AddOkCancel(btnOK_Click);
 
             XmlDocument doc = LoadProfiles();
             if (doc == null) return;

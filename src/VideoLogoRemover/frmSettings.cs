@@ -30,16 +30,8 @@ namespace VideoLogoRemover
             grid.SetBounds(0, 0, 460, 220);
             grid.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             grid.SelectedObject = View;
-            Button btnOK = new Button();
-            btnOK.SetBounds(278, 226, 80, 28);
-            btnOK.Text = "OK";
-            btnOK.Click += (s, e) => Apply();
-            Button btnCancel = new Button();
-            btnCancel.SetBounds(368, 226, 80, 28);
-            btnCancel.Text = "Cancel";
-            btnCancel.DialogResult = DialogResult.Cancel;
-            Controls.AddRange(new Control[] { grid, btnOK, btnCancel });
-            CancelButton = btnCancel;
+            Controls.Add(grid);
+            AddOkCancel((s, e) => Apply());
         }
 
         public void Apply()
