@@ -19,6 +19,8 @@ namespace VideoLogoRemover
         public VideoScaler(string filepath)
         {
             FFMpegVideoInfo info = new FFMpegVideoInfo(filepath);
+            // With no frame size read, the file is no video: Width stays 0 and nothing is set.
+            if (info.Width < 2 || info.Height < 2) return;
             frameWidth = info.Width;
             frameHeight = info.Height;
             // The logo's area ends a pixel inside the frame, as it starts at 1: ffmpeg's delogo

@@ -438,8 +438,8 @@ namespace VideoLogoRemover
 		/// </summary>
 		private void OnNudXChanged(object sender, EventArgs e)
 		{
-			if (PauseValueChangedResponse) { return; }
-			// VideoScaler is not checked here. Direct callers must ensure it is set.
+			// With no video open there is no scaler and nothing to move.
+			if (PauseValueChangedResponse || VideoScaler == null) { return; }
 			int Pos = VideoScaler.ScalePosVideoToPic((int)nudX.Value);
 			// This moves the whole rectangle and keeps its pixel width. For example, with Pos 40
 			// and width 100, pic5/pic7 go to 90 and pic2/pic3/pic6 go to 140.
@@ -465,7 +465,7 @@ namespace VideoLogoRemover
 		/// </summary>
 		private void OnNudYChanged(object sender, EventArgs e)
 		{
-			if (PauseValueChangedResponse) { return; }
+			if (PauseValueChangedResponse || VideoScaler == null) { return; }
 			int Pos = VideoScaler.ScalePosVideoToPic((int)nudY.Value);
 			int HeiSoFar = pic4.Top - pic1.Top;
 
@@ -489,7 +489,7 @@ namespace VideoLogoRemover
 		/// </summary>
 		private void OnNudWidthChanged(object sender, EventArgs e)
 		{
-			if (PauseValueChangedResponse) { return; }
+			if (PauseValueChangedResponse || VideoScaler == null) { return; }
 			int Pos = VideoScaler.ScalePosVideoToPic((int)nudWidth.Value);
 
 			pic2.Left = pic1.Left + Pos;
@@ -509,7 +509,7 @@ namespace VideoLogoRemover
 		/// </summary>
 		private void OnNudHeightChanged(object sender, EventArgs e)
 		{
-			if (PauseValueChangedResponse) { return; }
+			if (PauseValueChangedResponse || VideoScaler == null) { return; }
 			int Pos = VideoScaler.ScalePosVideoToPic((int)nudHeight.Value);
 
 			pic3.Top = pic1.Top + Pos;
@@ -556,7 +556,7 @@ namespace VideoLogoRemover
 			Settings.Default.ShowMsgOnSuccess = showMsgOnSuccessMenuItem.Checked;
 			Settings.Default.PreventSleep = preventSleepMenuItem.Checked;
 
-			Settings.Default.Save();
+			SaveWindowState();
 		}
 		#endregion
 

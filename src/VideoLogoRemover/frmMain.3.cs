@@ -29,6 +29,7 @@ namespace VideoLogoRemover
             string extension = Resources.frmMain.ExtMp4; 
             string additionalFFMpegParameters = " ";            
             JoinArgs ja = null;
+            List<string> lstDeleteFiles = new List<string>();
 
             if (ConversionStarted)
             {
@@ -72,7 +73,7 @@ namespace VideoLogoRemover
                     ConversionStopped = false;                    
                     ConversionStarted = true;
                     errstr = "";
-                    FirstOutputFile = "";
+                    firstOutputFile = "";
                     CompletedSecs = 0;
 
                     if (Instance.Filepath == string.Empty)
@@ -109,7 +110,6 @@ namespace VideoLogoRemover
                     List<string> lstJoinArgs = new List<string>();
                     List<string> lstJoinFiles = new List<string>();
                     string FirstJoinFile = "";
-                    List<string> lstDeleteFiles = new List<string>();
                     JoinArgs clipArgs = null;
 
                     for (int i = 0; i < VWRClips.Count; i++)
@@ -183,6 +183,7 @@ namespace VideoLogoRemover
                             if (ja.JoinFile == Resources.frmMain.JoinFileIsBlank)
                             {
                                 AppFiles.ShowMessage(Resources.frmMain.BlankOutputPath);
+                                ja = null;
                                 return;
                             }
                         }
@@ -449,6 +450,19 @@ namespace VideoLogoRemover
                                 this.errstr += Localizer.Translate(Resources.frmMain.WarningFailedToDeleteTemporaryFile) + "\n\n" + ja.JoinFileWithNoFilter + Resources.frmMain.FileDoesNotExistMessage;                                
                             }
                         }
+
+                        // The copies read by the second and later clips.
+                        foreach (string tempfile in lstDeleteFiles)
+                        {
+                            try
+                            {
+                                File.Delete(tempfile);
+                            }
+                            catch
+                            {
+                                this.errstr += Localizer.Translate(Resources.frmMain.WarningFailedToDeleteTemporaryFile) + "\n\n" + tempfile + Resources.frmMain.FileDoesNotExistMessage;
+                            }
+                        }
                     
                         // After a user stop, neither the finish action nor any message is shown.
                         if (ConversionStopped == false)
@@ -671,6 +685,7 @@ namespace VideoLogoRemover
         {            
             frmOptions frm = new frmOptions();
             frm.ShowDialog();
+            frm.Dispose();
         }
         
         

@@ -608,18 +608,21 @@ namespace VideoLogoRemover
             // addFileToJobListToolStripMenuItem2
             // 
             this.addFileToJobListToolStripMenuItem2.Name = "addFileToJobListToolStripMenuItem2";
+            this.addFileToJobListToolStripMenuItem2.Enabled = false;
             resources.ApplyResources(this.addFileToJobListToolStripMenuItem2, "addFileToJobListToolStripMenuItem2");
             this.addFileToJobListToolStripMenuItem2.Click += new System.EventHandler(this.addFileToJobListToolStripMenuItem_Click);
             // 
             // removeFileFromJobListToolStripMenuItem2
             // 
             this.removeFileFromJobListToolStripMenuItem2.Name = "removeFileFromJobListToolStripMenuItem2";
+            this.removeFileFromJobListToolStripMenuItem2.Enabled = false;
             resources.ApplyResources(this.removeFileFromJobListToolStripMenuItem2, "removeFileFromJobListToolStripMenuItem2");
             this.removeFileFromJobListToolStripMenuItem2.Click += new System.EventHandler(this.removeFileFromJobListToolStripMenuItem_Click);
             // 
             // removeAllFilesFromJobListToolStripMenuItem
             // 
             this.removeAllFilesFromJobListToolStripMenuItem.Name = "removeAllFilesFromJobListToolStripMenuItem";
+            this.removeAllFilesFromJobListToolStripMenuItem.Enabled = false;
             resources.ApplyResources(this.removeAllFilesFromJobListToolStripMenuItem, "removeAllFilesFromJobListToolStripMenuItem");
             this.removeAllFilesFromJobListToolStripMenuItem.Click += new System.EventHandler(this.removeAllFilesFromJobListToolStripMenuItem_Click);
             // 
@@ -627,6 +630,7 @@ namespace VideoLogoRemover
             // 
             resources.ApplyResources(this.processOptionMenuItem, "processOptionMenuItem");
             this.processOptionMenuItem.Name = "processOptionMenuItem";
+            this.processOptionMenuItem.Enabled = false;
             this.processOptionMenuItem.Click += new System.EventHandler(this.processOptionMenuItem_Click);
             // 
             // SaveMenuItem

@@ -445,10 +445,13 @@ namespace VideoLogoRemover
         // Common routine after selecting input file
         private void LoadVideo(string strfile)
         {
+            VideoScaler scaler = new VideoScaler(strfile);
+            // A file that is no video leaves the window as it was.
+            if (scaler.Width == 0) { AppFiles.ShowMessage(Resources.frmMain.NoVideoInFile); return; }
             this.picMovie.PicLogoVisible = true;
             // The scaler and PicLogoVisible must be set before LoadThumbnail. That method returns
             // early when the logo is hidden and calls UpdateScale on the scaler.
-            this.VideoScaler = new VideoScaler(strfile);
+            this.VideoScaler = scaler;
             
             Filepath = strfile;
 

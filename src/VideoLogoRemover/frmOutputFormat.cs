@@ -346,6 +346,10 @@ namespace VideoLogoRemover
                 }
             }
 
+            // A saved category that names no row here, such as the recent row's own text, counts
+            // as none given, so a row is always selected.
+            if (lvwProfileCategories.SelectedIndices.Count == 0) category = string.Empty;
+
             // With no category given, the recent-profiles row is selected and its text becomes the
             // category to load.
             if (lvwProfileCategories.Items.Count > 0 && category == string.Empty)

@@ -31,6 +31,7 @@ namespace VideoLogoRemover.Resources
         // The backup that exiftool leaves beside a file it rewrites.
         public const string OriginalFileExtension = "_original";
         public const string NoFileToConvert = "Please open a video first.";
+        public const string NoVideoInFile = "The file holds no video that can be read.";
         public const string BlankOutputPath = "The output file exists and was skipped.";
         public const string OutputDirectoryNotExists = "The output folder does not exist and could not be created.";
         public const string VideoClipStartTimeLongerThanStopTime = "A clip's start time must be before its end time.";
