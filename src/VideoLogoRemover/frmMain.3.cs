@@ -467,13 +467,6 @@ namespace VideoLogoRemover
                         // After a user stop, neither the finish action nor any message is shown.
                         if (ConversionStopped == false)
                         {
-                            // Actions such as shutdown or restart run only when no errors were
-                            // collected.
-                            if (errstr == string.Empty)
-                            {
-                                ApplyWhenFinishedAction();
-                            }
-
                             if (errstr != string.Empty)
                             {
                                 // Whether an output file exists decides between "finished with
@@ -495,6 +488,14 @@ namespace VideoLogoRemover
                                 {
                                     AppFiles.ShowMessage(Resources.frmMain.ConvertingFinishedSuccessfully);
                                 }
+                            }
+
+                            // Actions such as shutdown or restart run only when no errors were
+                            // collected. They come after the message: a message box shown after
+                            // Application.Exit takes its quit message and the program stays open.
+                            if (errstr == string.Empty)
+                            {
+                                ApplyWhenFinishedAction();
                             }
                         }
                     }
