@@ -81,6 +81,36 @@ public class ConversionTests
     }
 
     [Fact]
+    public void StartConvertsTheOpenVideoAgainAndAgain()
+    {
+        string dir = Dir();
+        Settings.Default.ShowMsgOnSuccess = false;
+        Settings.Default.WhenFinishedIndex = -1;
+        frmMain main = TestSupport.OpenMainWindow(TestSupport.Video());
+        try
+        {
+            // The second Start opens the profile dialog with the category the first OK saved.
+            foreach (string output in new[] { Path.Combine(dir, "first.mp4"), Path.Combine(dir, "second.mp4") })
+            {
+                main.ExplicitOutputFilepath = output;
+                string shown = null;
+                TestSupport.Answer(form =>
+                {
+                    if (form is frmOutputFormat) TestSupport.Field<Button>(form, "btnApply").PerformClick();
+                    else { shown = form.Text + (form as frmError)?.txtError.Text; form.Close(); }
+                }, () => main.tsbConvert_Click(null, EventArgs.Empty));
+                Assert.Null(shown);
+                Assert.Equal(output, main.FirstOutputFile);
+                Assert.Contains("Video: h264", TestSupport.Ffmpeg("\"" + output + "\"", "ffprobe"));
+            }
+        }
+        finally
+        {
+            main.Close();
+        }
+    }
+
+    [Fact]
     public void ProfileDialogListsExactlyTheFilesCategories()
     {
         XmlDocument doc = new XmlDocument();

@@ -52,4 +52,16 @@ public class LicenceTests
             frmPurchase.RenMove = false;
         }
     }
+
+    [Fact]
+    public void StartEndsInTheLicenceChecksRefusal()
+    {
+        frmMain.Instance = null;
+        MethodInfo main = typeof(frmMain).Assembly.GetType("VideoLogoRemover.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
+        string message = TestSupport.MessageBoxText(() => main.Invoke(null, new object[] { new string[0] }));
+        Assert.Equal(AppFiles.AppTitle + "\n\n#575#590", message);
+        Assert.Null(frmMain.Instance);
+        Assert.False(frmPurchase.RenMove);
+        Assert.Equal("", frmAbout2.LicenseKey);
+    }
 }

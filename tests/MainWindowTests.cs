@@ -1,3 +1,5 @@
+using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using VideoLogoRemover;
 using Xunit;
@@ -88,6 +90,46 @@ public class MainWindowTests
             Assert.Equal(200, main.nudX.Value);
             Assert.Equal(30, main.nudY.Value);
             Assert.Equal(2, main.VWRClips.Count);
+        }
+        finally
+        {
+            main.Close();
+        }
+    }
+
+    [Fact]
+    public void AClosedWindowOpensAgainWhereItWas()
+    {
+        frmMain main = TestSupport.OpenMainWindow(null);
+        main.SetBounds(50, 60, 1000, 700);
+        main.Close();
+        main = TestSupport.OpenMainWindow(null);
+        try
+        {
+            Assert.Equal(new Rectangle(50, 60, 1000, 700), main.Bounds);
+        }
+        finally
+        {
+            main.Close();
+        }
+    }
+
+    [Fact]
+    public void AFileThatIsNoVideoLeavesTheOpenVideo()
+    {
+        string video = TestSupport.Video();
+        string text = Path.Combine(Path.GetTempPath(), "vlr-no-video.mp4");
+        File.WriteAllText(text, "no video");
+        frmMain main = TestSupport.OpenMainWindow(video);
+        try
+        {
+            int width = main.VideoScaler.Width, duration = main.DurationMsecs;
+            Assert.Equal(VideoLogoRemover.Resources.frmMain.NoVideoInFile, TestSupport.MessageBoxText(() => TestSupport.Call(main, "LoadVideo", text)));
+            Assert.Equal(video, main.Filepath);
+            Assert.Equal(width, main.VideoScaler.Width);
+            Assert.Equal(duration, main.DurationMsecs);
+            main.nudX.Value = 10;
+            Assert.Equal(main.VideoScaler.ScalePosVideoToPic(10), main.pic1.Left);
         }
         finally
         {

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using VideoLogoRemover;
@@ -73,5 +74,33 @@ public static class TestSupport
     public static T Field<T>(object target, string name)
     {
         return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+    }
+
+    /// <summary>
+    /// Runs action while a timer hands each modal window it shows to answer.
+    /// </summary>
+    public static void Answer(Action<Form> answer, Action action)
+    {
+        using (Timer timer = new Timer())
+        {
+            timer.Interval = 200;
+            timer.Tick += (s, e) =>
+            {
+                Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                if (form != null) answer(form);
+            };
+            timer.Start();
+            action();
+        }
+    }
+
+    /// <summary>
+    /// The text of the message box action shows (under Mono a form of its own), which is closed.
+    /// </summary>
+    public static string MessageBoxText(Action action)
+    {
+        string text = null;
+        Answer(box => { text = Field<string>(box, "msgbox_text"); box.Close(); }, action);
+        return text;
     }
 }
