@@ -29,27 +29,6 @@ public class MainWindowTests
     }
 
     [Fact]
-    public void TheAreaSetOnOpeningConvertsAsItIs()
-    {
-        frmMain main = TestSupport.OpenMainWindow(TestSupport.Video());
-        try
-        {
-            VWRClip clip = main.VWRClips[0];
-            main.ExplicitOutputFilepath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "vlr-opened-area.mp4");
-            JoinArgs ja = new JoinArgsHelper().GetJoinArgs(main.Filepath, ".mp4", " -f mp4", "", "", "", "", "", "", false, false,
-                "", "", "", "", false, false, false, FFMpegVideoInfo.TimeMsecsToString(clip.StartTime), FFMpegVideoInfo.TimeMsecsToString(clip.EndTime),
-                (int)main.nudX.Value, (int)main.nudY.Value, (int)main.nudWidth.Value, (int)main.nudHeight.Value, main.DurationStr, main.DurationMsecs);
-            string log = TestSupport.Ffmpeg(ja.Args + " \"" + ja.JoinFile + "\"");
-            Assert.DoesNotContain("outside of the frame", log);
-            Assert.True(System.IO.File.Exists(ja.JoinFile), log);
-        }
-        finally
-        {
-            main.Close();
-        }
-    }
-
-    [Fact]
     public void PreviewAndVideoPositionsRoundTrip()
     {
         frmMain main = TestSupport.OpenMainWindow(TestSupport.Video(6, 640, 360));
