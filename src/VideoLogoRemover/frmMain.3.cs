@@ -73,7 +73,6 @@ namespace VideoLogoRemover
                     ConversionStopped = false;                    
                     ConversionStarted = true;
                     errstr = "";
-                    firstOutputFile = "";
                     CompletedSecs = 0;
 
                     if (Instance.Filepath == string.Empty)
@@ -186,6 +185,9 @@ namespace VideoLogoRemover
                                 ja = null;
                                 return;
                             }
+                            // This run's output replaces the last run's from here on; a run that
+                            // ends before this keeps the last output for the output items.
+                            firstOutputFile = "";
                         }
 
                         if (!Directory.Exists(Path.GetDirectoryName(ja.JoinFile)))
