@@ -84,22 +84,32 @@ public class ConversionTests
     public void StartConvertsTheOpenVideoAgainAndAgain()
     {
         string dir = Dir();
-        Settings.Default.ShowMsgOnSuccess = false;
+        string blocked = Path.Combine(dir, "a file");
+        File.WriteAllText(blocked, "");
+        Settings.Default.ShowMsgOnSuccess = true;
         Settings.Default.WhenFinishedIndex = -1;
         frmMain main = TestSupport.OpenMainWindow(TestSupport.Video());
         try
         {
-            // The second Start opens the profile dialog with the category the first OK saved.
-            foreach (string output in new[] { Path.Combine(dir, "first.mp4"), Path.Combine(dir, "second.mp4") })
+            // The second Start opens the profile dialog with the category the first OK saved;
+            // the third names a folder that can't be made, so the second run's output stays.
+            string second = Path.Combine(dir, "second.mp4");
+            foreach (string output in new[] { Path.Combine(dir, "first.mp4"), second, Path.Combine(blocked, "third.mp4") })
             {
                 main.ExplicitOutputFilepath = output;
-                string shown = null;
+                string shown = "";
                 TestSupport.Answer(form =>
                 {
                     if (form is frmOutputFormat) TestSupport.Field<Button>(form, "btnApply").PerformClick();
-                    else { shown = form.Text + (form as frmError)?.txtError.Text; form.Close(); }
+                    else { shown += form is frmError ? ((frmError)form).txtError.Text : TestSupport.Field<string>(form, "msgbox_text"); form.Close(); }
                 }, () => main.tsbConvert_Click(null, EventArgs.Empty));
-                Assert.Null(shown);
+                if (output.StartsWith(blocked))
+                {
+                    Assert.Equal(VideoLogoRemover.Resources.frmMain.OutputDirectoryNotExists, shown);
+                    Assert.Equal(second, main.FirstOutputFile);
+                    break;
+                }
+                Assert.Equal(VideoLogoRemover.Resources.frmMain.ConvertingFinishedSuccessfully, shown);
                 Assert.Equal(output, main.FirstOutputFile);
                 Assert.Contains("Video: h264", TestSupport.Ffmpeg("\"" + output + "\"", "ffprobe"));
             }

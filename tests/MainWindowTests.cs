@@ -115,4 +115,26 @@ public class MainWindowTests
             main.Close();
         }
     }
+
+    [Fact]
+    public void ATimePastTheEndIsRefusedAndItsBoxShowsItsBarsTimeAgain()
+    {
+        frmMain main = TestSupport.OpenMainWindow(TestSupport.Video());
+        try
+        {
+            string end = main.mskEnd.Text;
+            main.mskEnd.Text = "00:00:09.000";
+            System.ComponentModel.CancelEventArgs e = new System.ComponentModel.CancelEventArgs();
+            string shown = TestSupport.MessageBoxText(() => TestSupport.Call(main, "mskEnd_Validating", main.mskEnd, e));
+            Assert.Equal("The time is past the end of the video (" + main.DurationStr + ").", shown);
+            Assert.False(e.Cancel);
+            Assert.Equal(end, main.mskEnd.Text);
+            Assert.Equal(main.DurationMsecs, main.VWRClips[0].EndTime);
+        }
+        finally
+        {
+            // Were the time kept, closing would show the message again and wait on it.
+            TestSupport.Answer(form => form.Close(), main.Close);
+        }
+    }
 }

@@ -185,9 +185,6 @@ namespace VideoLogoRemover
                                 ja = null;
                                 return;
                             }
-                            // This run's output replaces the last run's from here on; a run that
-                            // ends before this keeps the last output for the output items.
-                            firstOutputFile = "";
                         }
 
                         if (!Directory.Exists(Path.GetDirectoryName(ja.JoinFile)))
@@ -199,9 +196,14 @@ namespace VideoLogoRemover
                             catch
                             {
                                 AppFiles.ShowMessage(Resources.frmMain.OutputDirectoryNotExists);
+                                ja = null;
                                 return;
                             }
                         }
+
+                        // This run's output replaces the last run's from here on; a run that
+                        // ends before this keeps the last output for the output items.
+                        if ((i + 1) == 1) firstOutputFile = "";
 
                         Console.WriteLine("args:");
                         Console.WriteLine(ja.Args);

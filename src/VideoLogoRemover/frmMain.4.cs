@@ -172,7 +172,7 @@ namespace VideoLogoRemover
         {
             if (VideoScaler == null) return;
             int msecs = UI.TimeUpDownControl.StringToMsecs(mskStart.Text);
-            if (!TimeFits(msecs, e)) return;
+            if (!TimeFits(msecs, mskStart, StartTrackBar.Value)) return;
             StartTimeUpDown.Value = msecs;
             ApplyStartTime(null, null);
         }
@@ -181,19 +181,20 @@ namespace VideoLogoRemover
         {
             if (VideoScaler == null) return;
             int msecs = UI.TimeUpDownControl.StringToMsecs(mskEnd.Text);
-            if (!TimeFits(msecs, e)) return;
+            if (!TimeFits(msecs, mskEnd, EndTrackBar.Value)) return;
             EndTimeUpDown.Value = msecs;
             ApplyEndTime(null, null);
         }
 
         /// <summary>
-        /// A time past the video's end is refused and the focus stays in its box.
+        /// A time past the video's end is refused; its box shows its bar's time again,
+        /// so another time can be typed and the focus can leave the box.
         /// </summary>
-        private bool TimeFits(int msecs, System.ComponentModel.CancelEventArgs e)
+        private bool TimeFits(int msecs, MaskedTextBox box, int barMsecs)
         {
             if (msecs <= DurationMsecs) return true;
             AppFiles.ShowMessage("The time is past the end of the video (" + DurationStr + ").");
-            e.Cancel = true;
+            box.Text = FFMpegVideoInfo.TimeMsecsToString(barMsecs);
             return false;
         }
 
