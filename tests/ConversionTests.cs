@@ -51,32 +51,42 @@ public class ConversionTests
             new object[] { 0, 6000, true, true, false, " -f mp4 -vcodec libx264" },
             new object[] { 2000, 4000, true, false, false, " -f mp4 -vcodec libx264" },
         };
-        foreach (object[] c in cases)
+        // A comma decimal separator must not reach the filter graph (volume=1.5).
+        CultureInfo culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        try
         {
-            int start = (int)c[0], end = (int)c[1];
-            frmMain.Instance.ExplicitOutputFilepath = Path.Combine(Dir(), "out.mp4");
-            JoinArgs ja = new JoinArgsHelper().GetJoinArgs(video, ".mp4", (string)c[5], "", "", "", "", "", "", false, (bool)c[3],
-                "", "", "", (bool)c[3] ? "150%" : "", (bool)c[4], (bool)c[2], true,
-                FFMpegVideoInfo.TimeMsecsToString(start), FFMpegVideoInfo.TimeMsecsToString(end), 100, 80, 80, 60, "00:00:06.000", 6000);
-            string log = TestSupport.Ffmpeg(ja.Args + " \"" + ja.JoinFile + "\"");
-            Assert.True(File.Exists(ja.JoinFile), ja.Args + "\n" + log);
-            Assert.InRange(Seconds(ja.JoinFile), 5.9, 6.1);
-            Assert.Equal((bool)c[2], !TestSupport.Ffmpeg("-i \"" + ja.JoinFile + "\"").Contains("Audio:"));
-            Assert.InRange(AreaPsnr(ja.JoinFile, video, start / 1000.0 + 0.1, end / 1000.0 - 0.1), 0, 30);
-            if (start > 0) Assert.InRange(AreaPsnr(ja.JoinFile, video, 0, start / 1000.0 - 0.1), 35, 100);
-            if (end < 6000) Assert.InRange(AreaPsnr(ja.JoinFile, video, end / 1000.0 + 0.1, 6), 35, 100);
-            // A -c:v profile: the filtered pass ran without the codec options, the last pass applies them.
-            Assert.Equal(((string)c[5]).Contains("-c:v"), ja.JoinArgsWithNoFilter.Contains(" -c:v libx264 -c:a aac"));
-            if ((bool)c[4])
+            foreach (object[] c in cases)
             {
-                string before = TestSupport.Ffmpeg("-i \"" + ja.JoinFile + "\" -af ebur128=framelog=verbose -f null -");
-                File.Copy(ja.JoinFile, ja.NormalizeFile);
-                string volume = JoinArgsHelper.GetNormalizeArgs(ja.NormalizeArgs2, TestSupport.Ffmpeg(ja.NormalizeArgs1));
-                TestSupport.Ffmpeg(volume + " \"" + ja.JoinFile + "\"");
-                string after = TestSupport.Ffmpeg("-i \"" + ja.JoinFile + "\" -af ebur128=framelog=verbose -f null -");
-                Assert.DoesNotContain("I:         -23.0 LUFS", before);
-                Assert.Contains("I:         -23.0 LUFS", after);
+                int start = (int)c[0], end = (int)c[1];
+                frmMain.Instance.ExplicitOutputFilepath = Path.Combine(Dir(), "out.mp4");
+                JoinArgs ja = new JoinArgsHelper().GetJoinArgs(video, ".mp4", (string)c[5], "", "", "", "", "", "", false, (bool)c[3],
+                    "", "", "", (bool)c[3] ? "150%" : "", (bool)c[4], (bool)c[2], true,
+                    FFMpegVideoInfo.TimeMsecsToString(start), FFMpegVideoInfo.TimeMsecsToString(end), 100, 80, 80, 60, "00:00:06.000", 6000);
+                string log = TestSupport.Ffmpeg(ja.Args + " \"" + ja.JoinFile + "\"");
+                Assert.True(File.Exists(ja.JoinFile), ja.Args + "\n" + log);
+                Assert.InRange(Seconds(ja.JoinFile), 5.9, 6.1);
+                Assert.Equal((bool)c[2], !TestSupport.Ffmpeg("-i \"" + ja.JoinFile + "\"").Contains("Audio:"));
+                Assert.InRange(AreaPsnr(ja.JoinFile, video, start / 1000.0 + 0.1, end / 1000.0 - 0.1), 0, 30);
+                if (start > 0) Assert.InRange(AreaPsnr(ja.JoinFile, video, 0, start / 1000.0 - 0.1), 35, 100);
+                if (end < 6000) Assert.InRange(AreaPsnr(ja.JoinFile, video, end / 1000.0 + 0.1, 6), 35, 100);
+                // A -c:v profile: the filtered pass ran without the codec options, the last pass applies them.
+                Assert.Equal(((string)c[5]).Contains("-c:v"), ja.JoinArgsWithNoFilter.Contains(" -c:v libx264 -c:a aac"));
+                if ((bool)c[4])
+                {
+                    string before = TestSupport.Ffmpeg("-i \"" + ja.JoinFile + "\" -af ebur128=framelog=verbose -f null -");
+                    File.Copy(ja.JoinFile, ja.NormalizeFile);
+                    string volume = JoinArgsHelper.GetNormalizeArgs(ja.NormalizeArgs2, TestSupport.Ffmpeg(ja.NormalizeArgs1));
+                    TestSupport.Ffmpeg(volume + " \"" + ja.JoinFile + "\"");
+                    string after = TestSupport.Ffmpeg("-i \"" + ja.JoinFile + "\" -af ebur128=framelog=verbose -f null -");
+                    Assert.DoesNotContain("I:         -23.0 LUFS", before);
+                    Assert.Contains("I:         -23.0 LUFS", after);
+                }
             }
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
         }
     }
 
@@ -89,33 +99,49 @@ public class ConversionTests
         Settings.Default.ShowMsgOnSuccess = true;
         Settings.Default.WhenFinishedIndex = -1;
         frmMain main = TestSupport.OpenMainWindow(TestSupport.Video());
+        // The first run has two clips; the second clip reads a temporary copy.
+        TestSupport.Call(main, "AddClip_Click", null, null);
+        Func<string[]> temporary = () => Directory.GetFiles(Path.GetTempPath()).Where(f => Guid.TryParse(Path.GetFileNameWithoutExtension(f), out Guid g)).ToArray();
+        string[] before = temporary();
         try
         {
             // The second Start opens the profile dialog with the category the first OK saved;
-            // the third names a folder that can't be made, so the second run's output stays.
+            // the third names a folder that can't be made, so the second run's output stays;
+            // the fourth skips that existing output while normalize is on.
             string second = Path.Combine(dir, "second.mp4");
-            foreach (string output in new[] { Path.Combine(dir, "first.mp4"), second, Path.Combine(blocked, "third.mp4") })
+            foreach (string output in new[] { Path.Combine(dir, "first.mp4"), second, Path.Combine(blocked, "third.mp4"), "" })
             {
                 main.ExplicitOutputFilepath = output;
+                if (output == "")
+                {
+                    Settings.Default.OutputWhenExists = 1;
+                    Settings.Default.OutputFolderIndex = 1;
+                    Settings.Default.OutputFolder = dir;
+                    Settings.Default.OutputFilenamePattern = "second";
+                    Settings.Default.OFAudioNormalize = true;
+                }
                 string shown = "";
                 TestSupport.Answer(form =>
                 {
                     if (form is frmOutputFormat) TestSupport.Field<Button>(form, "btnApply").PerformClick();
                     else { shown += form is frmError ? ((frmError)form).txtError.Text : TestSupport.Field<string>(form, "msgbox_text"); form.Close(); }
                 }, () => main.tsbConvert_Click(null, EventArgs.Empty));
-                if (output.StartsWith(blocked))
+                if (output == "" || output.StartsWith(blocked))
                 {
-                    Assert.Equal(VideoLogoRemover.Resources.frmMain.OutputDirectoryNotExists, shown);
+                    Assert.Equal(output == "" ? VideoLogoRemover.Resources.frmMain.BlankOutputPath : VideoLogoRemover.Resources.frmMain.OutputDirectoryNotExists, shown);
                     Assert.Equal(second, main.FirstOutputFile);
-                    break;
+                    continue;
                 }
                 Assert.Equal(VideoLogoRemover.Resources.frmMain.ConvertingFinishedSuccessfully, shown);
                 Assert.Equal(output, main.FirstOutputFile);
                 Assert.Contains("Video: h264", TestSupport.Ffmpeg("\"" + output + "\"", "ffprobe"));
             }
+            Assert.Equal(before, temporary());
         }
         finally
         {
+            Settings.Default.OFAudioNormalize = false;
+            Settings.Default.OutputWhenExists = 0;
             main.Close();
         }
     }
@@ -134,6 +160,33 @@ public class ConversionTests
             Assert.Equal(Localizer.GetString("frmOutputFormat.RecentProfiles"), rows[0]);
             Assert.Equal(categories.OrderBy(s => s), rows.Skip(1).OrderBy(s => s));
             Assert.Equal(new[] { "Category1", "Category2", "Category3", "Category4" }.Select(k => Localizer.GetString("frmOutputFormat." + k)), rows.Skip(1).Take(4));
+
+            // A category row lists its profiles; a deleted profile leaves the recent row too.
+            ListView profiles = TestSupport.Field<ListView>(frm, "lvwProfiles");
+            Func<List<string>> shown = () => profiles.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(s => s).ToList();
+            list.Items[rows.IndexOf("Video")].Selected = true;
+            Assert.Equal(doc.SelectNodes("//outputProfile[outputProfile='Video']/label").Cast<XmlNode>().Select(n => n.InnerText).OrderBy(s => s), shown());
+            string mp4 = doc.SelectSingleNode("//outputProfile[@name='mp4']/label").InnerText;
+            string saved = File.ReadAllText(AppFiles.SupportedFormatsFilePath);
+            try
+            {
+                profiles.Items.Cast<ListViewItem>().First(i => i.Text == mp4).Selected = true;
+                TestSupport.Answer(box => box.Controls.OfType<Button>().First(b => b.Text.Contains("Yes")).PerformClick(),
+                    () => TestSupport.Call(frm, "btnDelete_Click_1", null, EventArgs.Empty));
+                list.Items[0].Selected = true;
+                Assert.NotEmpty(shown());
+                Assert.DoesNotContain(mp4, shown());
+
+                // A click on the category list's empty part selects no row; OK still takes the profile.
+                list.SelectedItems.Clear();
+                TestSupport.Field<Button>(frm, "btnApply").PerformClick();
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+            finally
+            {
+                File.WriteAllText(AppFiles.SupportedFormatsFilePath, saved);
+                Settings.Default.SelectedProfile = "";
+            }
             frm.Close();
         }
     }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using VideoLogoRemover.Properties;
 
 using System.IO;
@@ -118,7 +119,7 @@ namespace VideoLogoRemover
                     decimal hundred = new decimal(100);
                     decimal v = audio_volume / hundred;                   
 
-                    afilter = afilter + ", volume=" + v.ToString();                    
+                    afilter = afilter + ", volume=" + v.ToString(CultureInfo.InvariantCulture);                    
                 }
                 else
                 {
@@ -150,6 +151,9 @@ namespace VideoLogoRemover
             }
 
             ret.JoinFile = GetJoinFile(filepath, outputext);
+            // A skipped file has no output path, and the caller ends the run on it; the
+            // temporary files below are named after that path, so none is made.
+            if (ret.JoinFile == string.Empty) return ret;
 
             string args = " -i " + "\"" + filepath + "\" -filter_complex \"";
             string begTime = "00:00:00.000";

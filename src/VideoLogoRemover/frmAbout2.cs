@@ -76,6 +76,7 @@ namespace VideoLogoRemover
 		{
 		  frmAdeia form = new frmAdeia();
 		  DialogResult ret = form.ShowDialog();
+		  form.Dispose();
 			
 		}
 

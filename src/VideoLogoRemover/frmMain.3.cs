@@ -329,7 +329,8 @@ namespace VideoLogoRemover
                             if (ConversionStopped) return;
                             // With no volume pass to run, the saved copy is put back as the
                             // output.
-                            AppFiles.CopyFile(ja.NormalizeFile, FirstJoinFile);
+                            File.Delete(FirstJoinFile);
+                            File.Move(ja.NormalizeFile, FirstJoinFile);
                             ja.NormalizeFile = "";
                         }
                     }

@@ -70,6 +70,7 @@ namespace VideoLogoRemover
         {
             frmSettings child = new frmSettings();
             child.ShowDialog(this);
+            child.Dispose();
         }
 
         private void OnCopyExifClick(object sender, EventArgs e)

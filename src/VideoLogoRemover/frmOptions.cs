@@ -88,7 +88,7 @@ namespace VideoLogoRemover
                 return;
             }
 
-            string param = string.Format("{0}", path);
+            string param = string.Format("\"{0}\"", path);
 
             ProcessStartInfo psi = new ProcessStartInfo();
             psi.FileName = "explorer.exe";

@@ -179,7 +179,11 @@ namespace VideoLogoRemover
                     // untouched.
                     this.OutputFormatResult = new OutputFormatResult();
                     this.OutputFormatResult.selectedProfile = this.profiles[this.lvwProfiles.SelectedIndices[0]].Name;
-                    this.OutputFormatResult.selectedProfileCategory = this.lvwProfileCategories.Items[this.lvwProfileCategories.SelectedIndices[0]].Text;
+                    // A click on the category list's empty part leaves no row selected: no category is kept.
+                    if (this.lvwProfileCategories.SelectedIndices.Count == 0)
+                        this.OutputFormatResult.selectedProfileCategory = "";
+                    else
+                        this.OutputFormatResult.selectedProfileCategory = this.lvwProfileCategories.Items[this.lvwProfileCategories.SelectedIndices[0]].Text;
                     this.OutputFormatResult.extension = this.Extension;
                     this.OutputFormatResult.ffmpegParameters = this.FFMpegParameters;
 
@@ -190,7 +194,10 @@ namespace VideoLogoRemover
                     // Normal mode stores the choice as the new default and moves the profile to
                     // the top of the recent list.
                     Properties.Settings.Default.SelectedProfile = profiles[lvwProfiles.SelectedIndices[0]].Name;
-                    Properties.Settings.Default.SelectedProfileCategory = lvwProfileCategories.Items[lvwProfileCategories.SelectedIndices[0]].Text;
+                    if (lvwProfileCategories.SelectedIndices.Count == 0)
+                        Properties.Settings.Default.SelectedProfileCategory = "";
+                    else
+                        Properties.Settings.Default.SelectedProfileCategory = lvwProfileCategories.Items[lvwProfileCategories.SelectedIndices[0]].Text;
                     updateCategoryPosition(profiles[lvwProfiles.SelectedIndices[0]].Name);
 
                     saveSettings();
