@@ -170,14 +170,20 @@ public class ConversionTests
             string saved = File.ReadAllText(AppFiles.SupportedFormatsFilePath);
             try
             {
-                profiles.Items.Cast<ListViewItem>().First(i => i.Text == mp4).Selected = true;
-                TestSupport.Answer(box => box.Controls.OfType<Button>().First(b => b.Text.Contains("Yes")).PerformClick(),
+                Action delete = () => TestSupport.Answer(box => box.Controls.OfType<Button>().First(b => b.Text.Contains("Yes")).PerformClick(),
                     () => TestSupport.Call(frm, "btnDelete_Click_1", null, EventArgs.Empty));
+                profiles.Items.Cast<ListViewItem>().First(i => i.Text == mp4).Selected = true;
+                delete();
                 list.Items[0].Selected = true;
                 Assert.NotEmpty(shown());
                 Assert.DoesNotContain(mp4, shown());
 
-                // A click on the category list's empty part selects no row; OK still takes the profile.
+                // A click on the category list's empty part selects no row; a deleted profile
+                // still leaves the list, and OK still takes a profile.
+                list.SelectedItems.Clear();
+                string next = profiles.SelectedItems[0].Text;
+                delete();
+                Assert.DoesNotContain(next, shown());
                 list.SelectedItems.Clear();
                 TestSupport.Field<Button>(frm, "btnApply").PerformClick();
                 Assert.Equal(DialogResult.OK, frm.DialogResult);

@@ -728,6 +728,9 @@ namespace VideoLogoRemover
                 // Called directly with null arguments; the handler reads only the list views, so
                 // it reloads the current category and selects its first profile.
                 lvwProfileCategories_SelectedIndexChanged(null, null);
+                // With no category row selected the handler loads nothing, so both lists are
+                // built anew, the recent-profiles row selected.
+                if (lvwProfileCategories.SelectedIndices.Count == 0) loadCategoriesToList("", "");
             }
         }
 
